@@ -38,6 +38,11 @@ public class DHVersionTests
     {
         Assert.InRange(p.Major, 0u, 255u);
         Assert.InRange(p.Minor, 0u, 255u);
+    }
+
+    [Fact]
+    public void SharedBuildFitsItsFieldAndLocationIsSet()
+    {
         Assert.InRange(DHVersion.BUILD, 0u, 65535u);
         Assert.False(string.IsNullOrEmpty(DHVersion.LOCATION));
     }
